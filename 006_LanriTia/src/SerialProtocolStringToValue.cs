@@ -1,0 +1,60 @@
+using System;
+
+namespace LanriTia
+{
+    public class SerialProtocolStringToValue
+    {
+        /// <summary>
+        /// Converts a raw 10-bit analog count to volts on a 5 V reference, then to degrees at 10 mV
+        /// per degree; 205 gives about 1.002 V, about 100.2.
+        /// </summary>
+        static public double StringToTValue(string istr)
+        {
+            double dval = 0;
+            dval = float.Parse(istr);
+            dval = ((5.0 * (dval)) / (1023));
+            dval /= 0.01; // to level degree
+            return dval;
+        }
+
+        static public ReceivedNewData SimpleStringToValue( string istr)
+        {
+            ReceivedNewData nv = new ReceivedNewData();
+            nv.v = float.Parse(istr);
+            nv.time = System.DateTime.Now;
+            return nv;
+        }
+
+        static public ReceivedNewData ProtocolStringToValueOnly( string istr)
+        {
+            ReceivedNewData nv = new ReceivedNewData();
+            // varies according to input protocol format
+            int index = istr.IndexOf("VVV");
+            // If the marker is missing, IndexOf gives -1 and the substring starts at index 2
+            // instead of failing.
+            String vv = istr.Substring(index + 3);
+
+            nv.time = System.DateTime.Now;
+            // float.Parse follows the current culture, so a decimal separator other than the
+            // board's makes this throw.
+            nv.v =  float.Parse(vv);
+            return nv;
+        }
+
+        static public ReceivedNewData ProtocolStringToAll(string istr)
+        {
+            int si = 0;
+            ReceivedNewData nv = new ReceivedNewData();
+            // These take only the single character at each marker and are not stored in the
+            // result, which carries no timestamp.
+            String isw = istr.Substring(istr.IndexOf("S"),1);
+            String icnt = istr.Substring(istr.IndexOf("C"), 1);
+            // varies according to input protocol format
+            si = istr.IndexOf("VVV");
+            String vv = istr.Substring(si + 3);
+
+            nv.v =  float.Parse(vv);
+            return nv;
+        }
+    }
+}

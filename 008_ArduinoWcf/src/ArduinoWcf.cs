@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.ServiceModel.Web;
+using LanriTia;
+
+namespace ArduinoWcf
+{
+    [DataContract()]
+    public class ValueType
+    {
+        private DateTime idt;
+        private float iv;
+        [DataMember()]
+        public DateTime dt
+        {
+            get { return idt; }
+            set { idt = value; }
+        }
+        [DataMember()]
+        public float v
+        {
+            get { return iv; }
+            set { iv = value; }
+        }
+    }
+    public class ArduinoWCF : IArduinoWCF
+    {
+        public List<string> GetSerialPort()
+        {
+            var ports = new List<string>();
+            // GetPortNames reads the machine's ports at call time, so an empty list means no
+            // serial ports were found.
+            foreach (string port in System.IO.Ports.SerialPort.GetPortNames())
+                ports.Add(port);
+            return ports;
+        }
+
+        public bool StartMonitoring(string strport)
+        {
+            bool retval = false;
+
+            // PortName is set before initport and openport so the port is prepared and opened
+            // under the chosen name.
+            ServerObjects.SerialPort.PortName = strport;
+
+            ServerObjects.SerialPort.initport();
+            ServerObjects.SerialPort.openport();
+
+            return retval;
+        }
+
+        public bool StopMonitoring()
+        {
+            bool retval = false;
+
+            ServerObjects.SerialPort.closeport();
+
+            return retval;
+        }
+
+        public ValueType GetData()
+        {
+            var result = new ValueType();
+            result.dt = ServerObjects.newvalue.time;
+            // The stored value is narrowed to float here, so any precision beyond float is lost.
+            result.v = (float)ServerObjects.newvalue.v;
+            return result;
+        }
+
+        public bool PutData(DateTime dt, float v)
+        {
+            bool retval = true;
+
+            // Only the latest reading is kept: each call overwrites the time and value that
+            // GetData returns to every caller.
+            ServerObjects.newvalue.time = dt;
+            ServerObjects.newvalue.v = v;
+            return retval;
+        }
+    }
+}
