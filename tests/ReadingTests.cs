@@ -1,0 +1,22 @@
+using System;
+using LanriTia;
+using Xunit;
+
+public class ReadingTests
+{
+    [Fact]
+    public void BoardLinesGiveReadings()
+    {
+        Assert.Equal(23.5, SerialProtocolStringToValue.ProtocolStringToValueOnly("S1C2VVV23.5").v, 3);
+        Assert.Equal(24.0, SerialProtocolStringToValue.SimpleStringToValue("24").v);
+        Assert.Equal(100.2, SerialProtocolStringToValue.StringToTValue("205"), 1);
+        Assert.Equal(100.2, ArduinoClassLibrary.SerialStringToValue.StringToTValue("205"), 1);
+    }
+
+    [Fact]
+    public void LineThatIsNoNumberThrowsFormatException()
+    {
+        Assert.Throws<FormatException>(() => SerialProtocolStringToValue.ProtocolStringToValueOnly("S1C2VVVerr"));
+        Assert.Throws<FormatException>(() => ArduinoClassLibrary.SerialStringToValue.StringToTValue("err"));
+    }
+}
