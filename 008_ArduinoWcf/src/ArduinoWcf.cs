@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.IO.Ports;
 using System.Runtime.Serialization;
 using System.ServiceModel;
@@ -7,6 +8,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Web;
+using System.Xml;
 using LanriTia;
 
 namespace ArduinoWcf
@@ -29,7 +31,7 @@ namespace ArduinoWcf
             set { iv = value; }
         }
     }
-    public class ArduinoWCF : IArduinoWCF
+    public class ArduinoWCF : IArduinoWCF, ICrossDomainService
     {
         public List<string> GetSerialPort()
         {
@@ -82,6 +84,13 @@ namespace ArduinoWcf
             ServerObjects.newvalue.time = dt;
             ServerObjects.newvalue.v = v;
             return retval;
+        }
+
+        public Message ProvidePolicyFile()
+        {
+            // The policy file is copied beside the program.
+            XmlReader reader = XmlReader.Create(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ClientAccessPolicy.xml"));
+            return Message.CreateMessage(MessageVersion.None, "", reader);
         }
     }
 }

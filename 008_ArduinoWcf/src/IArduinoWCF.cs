@@ -32,7 +32,8 @@ namespace ArduinoWcf
     /// Browser clients request ClientAccessPolicy.xml by this path; returning a raw Message lets
     /// the reply be written without a data contract.
     /// </summary>
-    interface ICrossDomainService
+    [ServiceContract()]
+    public interface ICrossDomainService
     {
         [OperationContract]
         [WebGet(UriTemplate = "ClientAccessPolicy.xml")]
