@@ -16,6 +16,7 @@ namespace ArduinoSerialCommApp
         private Random rnd = new Random(24);
         private int CurItemID;
         private LinePoints ItemPoints = new LinePoints();
+        private TimeLineSeries TrendLine = new TimeLineSeries();
         int TimerFreq = 2;
         int MaxPoints = 50;
         double MinValue = -1000;
@@ -32,10 +33,10 @@ namespace ArduinoSerialCommApp
             textBoxCurTime.DataContext = ClientObjects.CurT;
             textBoxMaxTime.DataContext = ClientObjects.MaxT;
             textBoxMinTime.DataContext = ClientObjects.MinT;
-            textBoxAve.DataContext = ClientObjects.AveT;
+            textBoxAve.DataContext = ClientObjects.AverageTag;
 
-            TimeLineSeries.InitChart(TimerFreq, MaxPoints, 50, MinValue, Chart );
-            TimeLineSeries.InitChartLineSeries(Chart, ItemPoints);
+            TrendLine.InitChart(TimerFreq, MaxPoints, 50, MinValue, Chart );
+            TrendLine.InitChartLineSeries(Chart, ItemPoints);
         }
         private void button1_Click(object sender, RoutedEventArgs e)
         {
@@ -51,7 +52,7 @@ namespace ArduinoSerialCommApp
             button2.IsEnabled = false;
             button3.IsEnabled = true;
             ClientObjects.newdata(DateTime.Now, (double)rnd.Next(23, 26));
-            TimeLineSeries.UpdataLineSeries((double)rnd.Next(23, 26), ItemPoints, ref Chart);
+            TrendLine.UpdataLineSeries(ClientObjects.CurT.Temperature, ItemPoints, ref Chart);
         }
 
         private void button3_Click(object sender, RoutedEventArgs e)
