@@ -36,8 +36,8 @@ namespace ArduinoSLApp
 
         #region 首页初始化 Page 必须有的内容
         /// <summary>
-        /// Proxy events are subscribed on every construction, so a fresh Home page adds another set
-        /// of handlers to the shared proxy.
+        /// Proxy events are subscribed here; NavigationCacheMode="Required" keeps one Home page, so
+        /// the shared proxy gets one set of handlers.
         /// </summary>
         public Home()
         {
@@ -153,9 +153,11 @@ namespace ArduinoSLApp
         /// </summary>
         private void btnStop_Click(object sender, RoutedEventArgs e)
         {
-            // Only the server is told to stop; the timer and the button states are left as they
-            // are.
+            // Polling stops with the server, and Start can be pressed again.
+            timer.Stop();
             SLClientObjects.proxy.StopMonitoringAsync();
+            btnStart.IsEnabled = true;
+            btnStop.IsEnabled = false;
 
         }
         #endregion
