@@ -93,7 +93,9 @@ namespace LanriTia {
             this.timer.Stop();
             ServerObjects.SerialPort.closeport();
             ServerObjects.db.CloseCoreObjects();
-            this.btnStart.IsEnabled = true;
+            // closeport ends the reader worker, so the next start goes through initport again.
+            this.btnInitPort.IsEnabled = true;
+            this.btnStart.IsEnabled = false;
             this.btnStop.IsEnabled = false;
         }
         
