@@ -65,7 +65,7 @@ public class ServerTests : IDisposable
         Assert.IsAssignableFrom<FaultException>(start.Error);
         var stop = Completed<StopMonitoringCompletedEventArgs>(h => client.StopMonitoringCompleted += h, () => client.StopMonitoringAsync());
         Assert.Null(stop.Error);
-        Assert.False(stop.Result);
+        Assert.True(stop.Result);
     }
 
     [Fact]

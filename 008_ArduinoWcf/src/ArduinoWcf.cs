@@ -53,6 +53,7 @@ namespace ArduinoWcf
 
             ServerObjects.SerialPort.initport();
             ServerObjects.SerialPort.openport();
+            retval = true;
 
             return retval;
         }
@@ -62,6 +63,7 @@ namespace ArduinoWcf
             bool retval = false;
 
             ServerObjects.SerialPort.closeport();
+            retval = true;
 
             return retval;
         }
