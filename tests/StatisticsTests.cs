@@ -22,7 +22,7 @@ public class StatisticsTests
     }
 
     [Fact]
-    public void MonitorDropsOldestReadingAndHalvesItsAverage()
+    public void MonitorDropsOldestReadingAndAveragesTheStoredOnes()
     {
         LanriTia.ClientObject.ClientDataCount = 3;
         var data = new LanriTia.ClientObjects();
@@ -32,7 +32,7 @@ public class StatisticsTests
 
         Assert.Equal(new[] { 22.0, 26.0, 18.0 }, new[] { data.CurTags[0].t, data.CurTags[1].t, data.CurTags[2].t });
         Assert.Equal(18.0, data.CurT.t);
-        Assert.Equal(20.75, data.AveT.t);
+        Assert.Equal(22.0, data.AveT.t, 9);
         Assert.Equal(26.0, data.MaxT.t);
         Assert.Equal(T0.AddSeconds(2), data.MaxT.curtime);
         Assert.Equal(18.0, data.MinT.t);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using TimeSerialTrendLine;
 
 namespace LanriTia 
@@ -65,7 +66,8 @@ namespace LanriTia
             }
             else
             {
-                AveT.t = (AveT.t + CurTags[i - 1].t) / 2;
+                // Mean of the stored points, not a halving of the last average.
+                AveT.t = CurTags.Average(tag => tag.t);
                 // Maximum and minimum change only on a strictly larger or smaller value, so on a
                 // tie the earlier time is kept.
                 if (CurTags[i - 1].t > MaxT.t)

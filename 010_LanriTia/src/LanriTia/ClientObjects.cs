@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace LanriTia
 {
@@ -40,9 +41,8 @@ namespace LanriTia
       }
       else
       {
-        // Running mean halves each time, weighting recent samples: 20 then 22 gives 21, then 26
-        // gives 23.5, not the true mean 22.67.
-        this.AveT.t = (this.AveT.t + this.CurTags[num - 1].t) / 2.0;
+        // Mean of the stored samples: 20, 22 and 26 give 22.67.
+        this.AveT.t = this.CurTags.Average(tag => tag.t);
         if (this.CurTags[num - 1].t > this.MaxT.t)
         {
           this.MaxT.t = this.CurTags[num - 1].t;
