@@ -77,7 +77,9 @@ namespace ArduinoDBThread
                             indatacounts = indatacounts + 1;
                             saved = true;
                         }
-                        catch { }
+                        // A batch that fails stays in the buffer, and the next reading signals
+                        // the save again.
+                        catch { saved = true; }
                     }
             }
             g_hevtResultReturned.Set();
