@@ -14,9 +14,10 @@ public class ReadingTests
     }
 
     [Fact]
-    public void LineThatIsNoNumberThrowsFormatException()
+    public void LineWithoutAValueThrowsFormatException()
     {
         Assert.Throws<FormatException>(() => SerialProtocolStringToValue.ProtocolStringToValueOnly("S1C2VVVerr"));
+        Assert.Throws<FormatException>(() => SerialProtocolStringToValue.ProtocolStringToValueOnly("V23.5"));
         Assert.Throws<FormatException>(() => ArduinoClassLibrary.SerialStringToValue.StringToTValue("err"));
     }
 }

@@ -30,8 +30,9 @@ namespace LanriTia
             ReceivedNewData nv = new ReceivedNewData();
             // varies according to input protocol format
             int index = istr.IndexOf("VVV");
-            // If the marker is missing, IndexOf gives -1 and the substring starts at index 2
-            // instead of failing.
+            // A line without the marker carries no value.
+            if (index < 0)
+                throw new FormatException("No VVV value marker in the line.");
             String vv = istr.Substring(index + 3);
 
             nv.time = System.DateTime.Now;
@@ -51,6 +52,8 @@ namespace LanriTia
             String icnt = istr.Substring(istr.IndexOf("C"), 1);
             // varies according to input protocol format
             si = istr.IndexOf("VVV");
+            if (si < 0)
+                throw new FormatException("No VVV value marker in the line.");
             String vv = istr.Substring(si + 3);
 
             nv.v =  float.Parse(vv);
