@@ -77,9 +77,12 @@ namespace LanriTia {
         
         private void btnStart_Click(object sender, System.Windows.RoutedEventArgs e)
         {
+            // Nothing starts while the sample count box holds no integer.
+            int samples;
+            if (!int.TryParse(this.textBoxSaveSamples.Text, out samples))
+                return;
             ServerObjects.SerialPort.openport();
-            // Throws FormatException if the sample count box is not an integer.
-            ServerObjects.db.CreateCoreObjects(int.Parse(this.textBoxSaveSamples.Text));
+            ServerObjects.db.CreateCoreObjects(samples);
             this.btnStart.IsEnabled = false;
             this.btnStop.IsEnabled = true;
             // Samples are read every 2 seconds from the latest value held in ServerObjects.
@@ -101,9 +104,10 @@ namespace LanriTia {
         
         private void timer_Tick(object sender, EventArgs e)
         {
-            // float.Parse throws if the alarm limit box holds non-numeric text; the alarm fires
-            // only strictly above the limit.
-            if ((double) float.Parse(this.textBoxAlarmMax.Text) < (double) ServerObjects.newvalue.v)
+            // The alarm fires only strictly above the limit, and not while the limit box holds no
+            // number.
+            float alarmMax;
+            if (float.TryParse(this.textBoxAlarmMax.Text, out alarmMax) && (double) alarmMax < (double) ServerObjects.newvalue.v)
             {
                 bool? isChecked = this.checkBoxSoundAlarmOn.IsChecked;
                 if (isChecked.GetValueOrDefault() && isChecked.HasValue)
