@@ -95,6 +95,14 @@ namespace ArduinoSLApp
 
         private void proxy_GetSerialPortCompleted(object sender, ArduinoService.GetSerialPortCompletedEventArgs e)
         {
+            // A failed call is reported as App reports an unhandled error, and the list stays as it
+            // was.
+            if (e.Error != null)
+            {
+                ChildWindow errorWin = new ErrorWindow(e.Error);
+                errorWin.Show();
+                return;
+            }
             // The port list is kept in SLClientObjects as well as bound to the combo box.
             SLClientObjects.SerialPort = e.Result;
             comboBoxPort.ItemsSource = SLClientObjects.SerialPort;
@@ -119,9 +127,17 @@ namespace ArduinoSLApp
 
         private void proxy_StartMonitoringCompleted(object sender, ArduinoService.StartMonitoringCompletedEventArgs e)
         {
-            // The reply is read but not checked; the buttons switch and polling starts whatever
-            // the server returns.
+            // A failed call is reported as App reports an unhandled error; the buttons switch and
+            // polling starts only when the server opened the port.
+            if (e.Error != null)
+            {
+                ChildWindow errorWin = new ErrorWindow(e.Error);
+                errorWin.Show();
+                return;
+            }
             bool Reply = e.Result;
+            if (!Reply)
+                return;
             btnStart.IsEnabled = false;
             btnStop.IsEnabled = true;
             // Polls every two seconds; each tick issues one asynchronous data request, and replies
@@ -140,6 +156,9 @@ namespace ArduinoSLApp
         // 读取数据
         private void proxy_GetDataCompleted(object sender, ArduinoService.GetDataCompletedEventArgs e)
         {
+            // A failed request adds no reading; the next tick asks again.
+            if (e.Error != null)
+                return;
             SLClientObjects.ValueTypeClient = e.Result;
             // 刷新数据
             LanriTia.ClientObject.ClientData.newdata(SLClientObjects.ValueTypeClient.dt, SLClientObjects.ValueTypeClient.v);
