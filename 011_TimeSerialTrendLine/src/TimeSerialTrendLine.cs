@@ -73,8 +73,8 @@ namespace TimeSerialTrendLine
             };
  
             Style DateTimeStyle = new Style(typeof(DateTimeAxisLabel));
-            // "hh" is the 12-hour clock with no AM/PM marker, so 13:05:00 shows as 01:05:00.
-            DateTimeStyle.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:hh:mm:ss}"));
+            // "HH" is the 24-hour clock, so an afternoon time such as 13:05:00 keeps its hour.
+            DateTimeStyle.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:HH:mm:ss}"));
             dta.AxisLabelStyle = DateTimeStyle;
 
 
@@ -133,7 +133,7 @@ namespace TimeSerialTrendLine
             };
 
             Style DateTimeStyle = new Style(typeof(DateTimeAxisLabel));
-            DateTimeStyle.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:hh:mm:ss}"));
+            DateTimeStyle.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:HH:mm:ss}"));
             dta.AxisLabelStyle = DateTimeStyle;
 
             // X 轴按时间间隔显示时间轴文本
@@ -178,11 +178,11 @@ namespace TimeSerialTrendLine
                 {
                     // The Y axis grows to 0.1% beyond the new value, so the new point is never
                     // drawn on the edge of the plot.
-                    xai.Maximum = 1.001 * curvalue;
+                    xai.Maximum = curvalue + 0.001 * Math.Abs(curvalue);
                 }
                 if (curvalue < xai.Minimum)
                 {
-                    xai.Minimum = 0.999 * curvalue;
+                    xai.Minimum = curvalue - 0.001 * Math.Abs(curvalue);
                 }
 
                 dt = new DateTime();
@@ -273,9 +273,9 @@ namespace TimeSerialTrendLine
                 LinearAxis xai = (ChartPlant.Axes[0]) as LinearAxis;
                 // Points.Max() uses LinePoint.CompareTo, so it returns the point with the largest
                 // value; the axis maximum only shrinks here, down to 0.2% above that value.
-                if (xai.Maximum > Points.Max().value * 1.002)
+                if (xai.Maximum > Points.Max().value + 0.002 * Math.Abs(Points.Max().value))
                 {
-                    xai.Maximum = Points.Max().value * 1.002;
+                    xai.Maximum = Points.Max().value + 0.002 * Math.Abs(Points.Max().value);
                 }
 
             }

@@ -81,7 +81,7 @@ namespace TimeSerialTrendLine
             x.Location = AxisLocation.Bottom;
             Style style2 = new Style(typeof(DateTimeAxisLabel));
             // 设置时间坐标轴文字
-            style2.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:hh:mm:ss}"));
+            style2.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:HH:mm:ss}"));
             x.AxisLabelStyle = style2;
 
             // 300 seconds is five minutes; for example 10 points at 2 s gives 20, so ticks step in
@@ -137,7 +137,7 @@ namespace TimeSerialTrendLine
             x.Location = AxisLocation.Bottom;
             Style style2 = new Style(typeof(DateTimeAxisLabel));
             // 设置时间坐标轴文字
-            style2.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:hh:mm:ss}"));
+            style2.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:HH:mm:ss}"));
             x.AxisLabelStyle = style2;
 
             if (TimerFreq * MaxPoints <= 300)  // 监控时间小于5分钟，按秒刷新
@@ -177,12 +177,12 @@ namespace TimeSerialTrendLine
                 if (curvalue > yAxis.Maximum && yAxis.Maximum != null)
                 {
                     // The 0.1% margin keeps the newest point off the top edge.
-                    yAxis.Maximum = 1.001 * curvalue;
+                    yAxis.Maximum = curvalue + 0.001 * Math.Abs(curvalue);
                 }
                 //低于下限，则扩大下限
                 if (curvalue < yAxis.Minimum && yAxis.Minimum != null)
                 {
-                    yAxis.Minimum = 0.999 * curvalue;
+                    yAxis.Minimum = curvalue - 0.001 * Math.Abs(curvalue);
                 }
 
                 //刷新时间坐标范围
@@ -259,9 +259,9 @@ namespace TimeSerialTrendLine
                 xAxis.Minimum = Points[0].key;
                 var yAxis = ChartPlant.Axes[0] as LinearAxis;
                 // Only the upper bound shrinks back; the lower bound is left as it is.
-                if (yAxis.Maximum > Points.Max().value * 1.002 && yAxis.Maximum!= null)
+                if (yAxis.Maximum > Points.Max().value + 0.002 * Math.Abs(Points.Max().value) && yAxis.Maximum!= null)
                 {
-                    yAxis.Maximum = Points.Max().value * 1.002;
+                    yAxis.Maximum = Points.Max().value + 0.002 * Math.Abs(Points.Max().value);
                 }
             }
         }
