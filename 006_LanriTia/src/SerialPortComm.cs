@@ -43,10 +43,14 @@ namespace LanriTia
                             datareceived = true;
                             if (ServerObjects.savedataon == true)
                             {
-                                // Stores the shared last value, which still holds the previous
-                                // reading if the read or parse failed.
+                                // Stores the reading just parsed; a line that fails to read or
+                                // parse leaves through the catch before this.
                                 ServerObjects.db.GetData(ServerObjects.newvalue.time, (float)ServerObjects.newvalue.v);
                             }
+                            // Lines that arrive together share one wakeup, so the worker wakes
+                            // itself again while bytes are waiting.
+                            if (ArduinoSerialPort.BytesToRead > 0)
+                                g_hevtTaskSubmitted.Set();
                         }
                         catch
                         {
@@ -123,14 +127,15 @@ namespace LanriTia
             messageFromArduino = String.Empty;
             try
             {
-                // Blocks until a newline arrives; each DataReceived wakeup reads at most one line,
-                // so lines arriving together are read on later wakeups.
+                // Blocks until a newline arrives; each wakeup reads one line, and the worker wakes
+                // itself again while more bytes are waiting.
                 messageFromArduino = ArduinoSerialPort.ReadLine();   // Received data from Arduino analog board.
                 ServerObjects.newvalue = SerialProtocolStringToValue.ProtocolStringToValueOnly(messageFromArduino);
             }
             catch (Exception)
             {
-
+                // The worker must not mark or store a reading that failed.
+                throw;
             }
         }
     }
