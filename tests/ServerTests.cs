@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO.Ports;
 using System.Net;
 using System.Net.Sockets;
@@ -14,12 +15,18 @@ public class ServerTests : IDisposable
     readonly ServiceHost host;
     readonly ArduinoWCFClient client;
 
-    public ServerTests()
+    static Uri FreeAddress()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        baseAddress = new Uri("http://localhost:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/");
+        var address = new Uri("http://localhost:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/");
         listener.Stop();
+        return address;
+    }
+
+    public ServerTests()
+    {
+        baseAddress = FreeAddress();
         host = ArduinoServerCenter.Program.CreateHost(baseAddress);
         host.Open();
         client = new ArduinoWCFClient(new BasicHttpBinding(), new EndpointAddress(baseAddress + "ArduinoWCF"));
@@ -66,6 +73,30 @@ public class ServerTests : IDisposable
         var stop = Completed<StopMonitoringCompletedEventArgs>(h => client.StopMonitoringCompleted += h, () => client.StopMonitoringAsync());
         Assert.Null(stop.Error);
         Assert.True(stop.Result);
+    }
+
+    [Fact]
+    public void ProgramEndsOnEnterAfterAStartThatFailed()
+    {
+        Uri address = FreeAddress();
+        var start = new ProcessStartInfo("mono", "ArduinoServerCenter.exe " + address)
+        {
+            UseShellExecute = false,
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+            WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+        };
+        using (Process program = Process.Start(start))
+        {
+            program.StandardOutput.ReadLine();
+            var remote = new ArduinoWCFClient(new BasicHttpBinding(), new EndpointAddress(address + "ArduinoWCF"));
+            Completed<StartMonitoringCompletedEventArgs>(h => remote.StartMonitoringCompleted += h, () => remote.StartMonitoringAsync("/dev/no-such-port"));
+            program.StandardInput.WriteLine();
+            bool ended = program.WaitForExit(20000);
+            if (!ended)
+                program.Kill();
+            Assert.True(ended);
+        }
     }
 
     [Fact]

@@ -95,6 +95,8 @@ namespace ArduinoDBThread
                 g_hevtResultReturned = new AutoResetEvent(false);
                 g_hevtTaskEXITSubmitted = new AutoResetEvent(false);
                 hThread = new Thread(new ThreadStart(SaveTaskThread));
+                // A worker that was never closed must not keep the program from ending.
+                hThread.IsBackground = true;
                 hThread.Start();
                 dt=new DateTime[ipoints];
                 v=new float[ipoints];

@@ -70,6 +70,8 @@ namespace LanriTia
             g_hevtTaskEXITSubmitted = new AutoResetEvent(false);
 
             hThread = new Thread(ReadTaskThread);
+            // A worker that was never closed must not keep the program from ending.
+            hThread.IsBackground = true;
             hThread.Start();
 
         }
