@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace LanriTia
 {
@@ -20,7 +21,7 @@ namespace LanriTia
         static public ReceivedNewData SimpleStringToValue( string istr)
         {
             ReceivedNewData nv = new ReceivedNewData();
-            nv.v = float.Parse(istr);
+            nv.v = float.Parse(istr, CultureInfo.InvariantCulture);
             nv.time = System.DateTime.Now;
             return nv;
         }
@@ -36,9 +37,8 @@ namespace LanriTia
             String vv = istr.Substring(index + 3);
 
             nv.time = System.DateTime.Now;
-            // float.Parse follows the current culture, so a decimal separator other than the
-            // board's makes this throw.
-            nv.v =  float.Parse(vv);
+            // The board writes a decimal point whatever the machine's culture.
+            nv.v =  float.Parse(vv, CultureInfo.InvariantCulture);
             return nv;
         }
 
@@ -56,7 +56,7 @@ namespace LanriTia
                 throw new FormatException("No VVV value marker in the line.");
             String vv = istr.Substring(si + 3);
 
-            nv.v =  float.Parse(vv);
+            nv.v =  float.Parse(vv, CultureInfo.InvariantCulture);
             return nv;
         }
     }
