@@ -81,7 +81,16 @@ namespace LanriTia {
             int samples;
             if (!int.TryParse(this.textBoxSaveSamples.Text, out samples))
                 return;
-            ServerObjects.SerialPort.openport();
+            // A port that is busy or gone is reported, and Start stays enabled.
+            try
+            {
+                ServerObjects.SerialPort.openport();
+            }
+            catch (Exception ex)
+            {
+                System.Windows.MessageBox.Show(ex.Message);
+                return;
+            }
             ServerObjects.db.CreateCoreObjects(samples);
             this.btnStart.IsEnabled = false;
             this.btnStop.IsEnabled = true;
