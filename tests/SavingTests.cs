@@ -9,6 +9,19 @@ public class SavingTests
 {
     static readonly DateTime T0 = new DateTime(2024, 1, 1, 12, 0, 0);
 
+    static string UseNewFolder()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        AppDomain.CurrentDomain.SetData("DataDirectory", folder);
+        return folder;
+    }
+
+    static void AddReadings(ArduinoDBThread.DBThread db, int from, int to)
+    {
+        for (int i = from; i < to; i++)
+            db.GetData(T0.AddSeconds(i), 20 + i);
+    }
+
     static DataTable WaitForRows(int count)
     {
         var adapter = new SensorMonitoredDataTableAdapter();
@@ -24,13 +37,10 @@ public class SavingTests
     [Fact]
     public void FullBufferIsSavedAndReadBack()
     {
-        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        Directory.CreateDirectory(folder);
-        AppDomain.CurrentDomain.SetData("DataDirectory", folder);
+        string folder = Directory.CreateDirectory(UseNewFolder()).FullName;
         var db = new ArduinoDBThread.DBThread();
         db.CreateCoreObjects(3);
-        for (int i = 0; i < 4; i++)
-            db.GetData(T0.AddSeconds(i), 20 + i);
+        AddReadings(db, 0, 4);
 
         DataTable table = WaitForRows(3);
         db.CloseCoreObjects();
@@ -42,18 +52,36 @@ public class SavingTests
     }
 
     [Fact]
+    public void StopSavesWhatIsLeftAndTheNextStartBeginsAnEmptyBuffer()
+    {
+        Directory.CreateDirectory(UseNewFolder());
+        var db = new ArduinoDBThread.DBThread();
+        db.CreateCoreObjects(3);
+        AddReadings(db, 0, 2);
+        db.CloseCoreObjects();
+        db.CreateCoreObjects(3);
+        AddReadings(db, 2, 6);
+
+        WaitForRows(5);
+        db.CloseCoreObjects();
+        DataTable table = WaitForRows(6);
+
+        Assert.Equal(6, table.Rows.Count);
+        for (int i = 0; i < 6; i++)
+            Assert.Equal(T0.AddSeconds(i), (DateTime)table.Rows[i]["time"]);
+    }
+
+    [Fact]
     public void BatchThatFailedIsSavedOnTheNextReading()
     {
         // The folder is made only after the first save has failed in it.
-        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        AppDomain.CurrentDomain.SetData("DataDirectory", folder);
+        string folder = UseNewFolder();
         var db = new ArduinoDBThread.DBThread();
         db.CreateCoreObjects(2);
-        for (int i = 0; i < 3; i++)
-            db.GetData(T0.AddSeconds(i), 20 + i);
+        AddReadings(db, 0, 3);
         Thread.Sleep(1000);
         Directory.CreateDirectory(folder);
-        db.GetData(T0.AddSeconds(3), 23);
+        AddReadings(db, 3, 4);
 
         DataTable table = WaitForRows(2);
         db.CloseCoreObjects();

@@ -111,6 +111,15 @@ namespace ArduinoDBThread
                 // Blocks until the worker leaves its loop, so a save in progress finishes before
                 // the handles are closed.
                 WaitHandle.WaitAny(handles);
+                // Readings left in the buffer are saved here, and the next start begins with an
+                // empty buffer.
+                try
+                {
+                    for (int i = 0; i < indatacounts; i++)
+                        TableAdapter.InsertQuery(dt[i], v[i]);
+                }
+                catch { }
+                indatacounts = 0;
                 hThread.Abort();
                 g_hevtTaskSubmitted.Close();
                 g_hevtResultReturned.Close();
