@@ -273,9 +273,10 @@ namespace TimeSerialTrendLine
                 LinearAxis xai = (ChartPlant.Axes[0]) as LinearAxis;
                 // Points.Max() uses LinePoint.CompareTo, so it returns the point with the largest
                 // value; the axis maximum only shrinks here, down to 0.2% above that value.
-                if (xai.Maximum > Points.Max().value + 0.002 * Math.Abs(Points.Max().value))
+                double top = Points.Max().value;
+                if (xai.Maximum > top + 0.002 * Math.Abs(top))
                 {
-                    xai.Maximum = Points.Max().value + 0.002 * Math.Abs(Points.Max().value);
+                    xai.Maximum = top + 0.002 * Math.Abs(top);
                 }
 
             }

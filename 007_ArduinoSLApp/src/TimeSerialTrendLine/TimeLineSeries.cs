@@ -259,9 +259,10 @@ namespace TimeSerialTrendLine
                 xAxis.Minimum = Points[0].key;
                 var yAxis = ChartPlant.Axes[0] as LinearAxis;
                 // Only the upper bound shrinks back; the lower bound is left as it is.
-                if (yAxis.Maximum > Points.Max().value + 0.002 * Math.Abs(Points.Max().value) && yAxis.Maximum!= null)
+                double top = Points.Max().value;
+                if (yAxis.Maximum > top + 0.002 * Math.Abs(top) && yAxis.Maximum!= null)
                 {
-                    yAxis.Maximum = Points.Max().value + 0.002 * Math.Abs(Points.Max().value);
+                    yAxis.Maximum = top + 0.002 * Math.Abs(top);
                 }
             }
         }
