@@ -58,12 +58,12 @@ namespace TimeSerialTrendLine
             MaxPoints = iMaxPoints;
             TimerFreq = iTimerFreq;
             //加载X，y轴
-            LinearAxis xai = new LinearAxis
+            LinearAxis yAxis = new LinearAxis
             {
                 Orientation = AxisOrientation.Y,
                 ShowGridLines = true
             };
-            cur.Axes.Add(xai);
+            cur.Axes.Add(yAxis);
 
             DateTime dt;
             DateTimeAxis dta = new DateTimeAxis
@@ -98,10 +98,10 @@ namespace TimeSerialTrendLine
 
             // The legend is collapsed to zero size, which matches the series being added with a
             // null Title.
-            Style src4 = new Style(typeof(Legend));
-            src4.Setters.Add(new Setter(Legend.WidthProperty, 0.0));
-            src4.Setters.Add(new Setter(Legend.HeightProperty, 0.0));
-            cur.LegendStyle = src4;
+            Style legendStyle = new Style(typeof(Legend));
+            legendStyle.Setters.Add(new Setter(Legend.WidthProperty, 0.0));
+            legendStyle.Setters.Add(new Setter(Legend.HeightProperty, 0.0));
+            cur.LegendStyle = legendStyle;
 
         }
 
@@ -117,12 +117,12 @@ namespace TimeSerialTrendLine
        
             
             //加载X，y轴
-            LinearAxis xai = new LinearAxis
+            LinearAxis yAxis = new LinearAxis
             {
                 Orientation = AxisOrientation.Y,
                 ShowGridLines = true
             };
-            cur.Axes.Add(xai);
+            cur.Axes.Add(yAxis);
 
             DateTime dt;
 
@@ -173,19 +173,18 @@ namespace TimeSerialTrendLine
             if (Points.Count <= MaxPoints && curvalue > MinValue)
             {
                 //设置y轴的范围
-                LinearAxis xai = (ChartPlant.Axes[0]) as LinearAxis;
-                if (curvalue > xai.Maximum)
+                LinearAxis yAxis = (ChartPlant.Axes[0]) as LinearAxis;
+                if (curvalue > yAxis.Maximum)
                 {
                     // The Y axis grows to 0.1% beyond the new value, so the new point is never
                     // drawn on the edge of the plot.
-                    xai.Maximum = curvalue + 0.001 * Math.Abs(curvalue);
+                    yAxis.Maximum = curvalue + 0.001 * Math.Abs(curvalue);
                 }
-                if (curvalue < xai.Minimum)
+                if (curvalue < yAxis.Minimum)
                 {
-                    xai.Minimum = curvalue - 0.001 * Math.Abs(curvalue);
+                    yAxis.Minimum = curvalue - 0.001 * Math.Abs(curvalue);
                 }
 
-                dt = new DateTime();
                 dt = DateTime.Now;
                 // Axes[0] is the LinearAxis and Axes[1] the DateTimeAxis, because InitChart and
                 // RefreshChartAxis add them in that order; adding axes in a different order makes
@@ -212,43 +211,41 @@ namespace TimeSerialTrendLine
             //当点数等于一时
             if (Points.Count == 1)
             {
-                LinearAxis xai = (ChartPlant.Axes[0]) as LinearAxis;
-                if (Points[0].value > xai.Maximum)
+                LinearAxis yAxis = (ChartPlant.Axes[0]) as LinearAxis;
+                if (Points[0].value > yAxis.Maximum)
                 {
                     if (Points[0].value > 0)
-                        xai.Maximum = 1.002 * Points[0].value;
+                        yAxis.Maximum = 1.002 * Points[0].value;
                     if (Points[0].value == 0)
-                        xai.Maximum = 0.002;
+                        yAxis.Maximum = 0.002;
                     if (Points[0].value < 0)
-                        xai.Maximum = 0.998 * Points[0].value;
+                        yAxis.Maximum = 0.998 * Points[0].value;
                 }
                 // With one point the Y range is set to ±0.2% around it, ordered so Minimum stays
                 // below Maximum even for negative values. For example, -50 gives Minimum -50.1 and
                 // Maximum -49.9.
                 if (Points[0].value > 0)
                 {
-                    xai.Minimum = 0.998 * Points[0].value;
-                    xai.Maximum = 1.002 * Points[0].value;
+                    yAxis.Minimum = 0.998 * Points[0].value;
+                    yAxis.Maximum = 1.002 * Points[0].value;
                 }
                 // A zero value gets a fixed range, because scaling zero would give an empty range.
                 if (Points[0].value == 0)
                 {
-                    xai.Minimum = -0.998;
-                    xai.Maximum = 0.002;
+                    yAxis.Minimum = -0.998;
+                    yAxis.Maximum = 0.002;
                 }
                 if (Points[0].value < 0)
                 {
-                    xai.Minimum = 1.002 * Points[0].value;
-                    xai.Maximum = 0.998 * Points[0].value;
+                    yAxis.Minimum = 1.002 * Points[0].value;
+                    yAxis.Maximum = 0.998 * Points[0].value;
                 }
 
 
                 //根据时间设置X轴的范围
                 DateTimeAxis dta = (ChartPlant.Axes[1]) as DateTimeAxis;
-                dt = new DateTime();
-                DateTime t = (DateTime)(Points[0].key);
                 dt = (DateTime)(Points[0].key);
-                if (t > dta.Maximum)
+                if (dt > dta.Maximum)
                 {
                     dta.Maximum = dt.AddSeconds(MaxPoints * TimerFreq);
                 }
@@ -270,13 +267,13 @@ namespace TimeSerialTrendLine
                 dta.Minimum = Points[0].key;
 
                 //更新y轴的范围
-                LinearAxis xai = (ChartPlant.Axes[0]) as LinearAxis;
+                LinearAxis yAxis = (ChartPlant.Axes[0]) as LinearAxis;
                 // Points.Max() uses LinePoint.CompareTo, so it returns the point with the largest
                 // value; the axis maximum only shrinks here, down to 0.2% above that value.
                 double top = Points.Max().value;
-                if (xai.Maximum > top + 0.002 * Math.Abs(top))
+                if (yAxis.Maximum > top + 0.002 * Math.Abs(top))
                 {
-                    xai.Maximum = top + 0.002 * Math.Abs(top);
+                    yAxis.Maximum = top + 0.002 * Math.Abs(top);
                 }
 
             }

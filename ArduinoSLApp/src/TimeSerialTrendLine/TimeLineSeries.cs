@@ -186,8 +186,7 @@ namespace TimeSerialTrendLine
                 }
 
                 //刷新时间坐标范围
-                DateTime cur_time = new DateTime();
-                cur_time = DateTime.Now;
+                DateTime cur_time = DateTime.Now;
                 // Shifts the window only when the clock leaves the current range.
                 var xAxis = ChartPlant.Axes[1] as DateTimeAxis;
                 if (cur_time > xAxis.Maximum)
@@ -241,9 +240,8 @@ namespace TimeSerialTrendLine
                 var xAxis = ChartPlant.Axes[1] as DateTimeAxis;
                 //设定x坐标轴范围
 
-                DateTime cur_Time = new DateTime();
                 // The x window starts at the first point's own time, not at the time of setup.
-                cur_Time = (DateTime) Points[0].key;
+                DateTime cur_Time = (DateTime) Points[0].key;
                 if (cur_Time > xAxis.Maximum)
                     xAxis.Maximum = cur_Time.AddSeconds(MaxPoints* TimerFreq);
                 xAxis.Minimum = cur_Time;
