@@ -52,7 +52,7 @@ namespace LanriTia
       // No subscribers means no bindings yet; skip raising the event.
       if (this.PropertyChanged == null)
         return;
-      this.PropertyChanged((object) this, new PropertyChangedEventArgs(propertyName));
+      this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
     }
   }
 }

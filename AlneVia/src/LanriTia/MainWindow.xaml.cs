@@ -51,13 +51,13 @@ namespace LanriTia {
             this.ListAllSerialPort();
             // Text boxes bind to fixed ClientTag instances that newdata updates in place, so these
             // bindings are set once.
-            this.textBoxCur.DataContext = (object) LanriTia.ClientObject.ClientData.CurT;
-            this.textBoxMax.DataContext = (object) LanriTia.ClientObject.ClientData.MaxT;
-            this.textBoxMin.DataContext = (object) LanriTia.ClientObject.ClientData.MinT;
-            this.textBoxCurTime.DataContext = (object) LanriTia.ClientObject.ClientData.CurT;
-            this.textBoxMaxTime.DataContext = (object) LanriTia.ClientObject.ClientData.MaxT;
-            this.textBoxMinTime.DataContext = (object) LanriTia.ClientObject.ClientData.MinT;
-            this.textBoxAve.DataContext = (object) LanriTia.ClientObject.ClientData.AveT;
+            this.textBoxCur.DataContext = LanriTia.ClientObject.ClientData.CurT;
+            this.textBoxMax.DataContext = LanriTia.ClientObject.ClientData.MaxT;
+            this.textBoxMin.DataContext = LanriTia.ClientObject.ClientData.MinT;
+            this.textBoxCurTime.DataContext = LanriTia.ClientObject.ClientData.CurT;
+            this.textBoxMaxTime.DataContext = LanriTia.ClientObject.ClientData.MaxT;
+            this.textBoxMinTime.DataContext = LanriTia.ClientObject.ClientData.MinT;
+            this.textBoxAve.DataContext = LanriTia.ClientObject.ClientData.AveT;
             // Chart setup uses TimerFreq, MaxPoints and MinValue before the series is attached.
             this.TrendLine.InitChart(this.TimerFreq, this.MaxPoints, 50, this.MinValue, this.Chart);
             this.TrendLine.InitChartLineSeries(this.Chart, this.ItemPoints);
@@ -72,7 +72,7 @@ namespace LanriTia {
             this.btnInitPort.IsEnabled = false;
             this.btnStart.IsEnabled = true;
             this.btnStop.IsEnabled = false;
-            this.dataGridTag.ItemsSource = (System.Collections.IEnumerable) LanriTia.ClientObject.ClientData.CurTags;
+            this.dataGridTag.ItemsSource = LanriTia.ClientObject.ClientData.CurTags;
         }
         
         private void btnStart_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -116,18 +116,16 @@ namespace LanriTia {
             // The alarm fires only strictly above the limit, and not while the limit box holds no
             // number.
             float alarmMax;
-            if (float.TryParse(this.textBoxAlarmMax.Text, out alarmMax) && (double) alarmMax < (double) ServerObjects.newvalue.v)
+            if (float.TryParse(this.textBoxAlarmMax.Text, out alarmMax) && alarmMax < ServerObjects.newvalue.v)
             {
-                bool? isChecked = this.checkBoxSoundAlarmOn.IsChecked;
-                if (isChecked.GetValueOrDefault() && isChecked.HasValue)
+                if (this.checkBoxSoundAlarmOn.IsChecked == true)
                 {
-                    string str = AppDomain.CurrentDomain.BaseDirectory;
                     // Sound file is looked up beside the executable.
-                    new System.Media.SoundPlayer(str + "/HAlarm.wav").Play();
+                    new System.Media.SoundPlayer(AppDomain.CurrentDomain.BaseDirectory + "/HAlarm.wav").Play();
                 }
             }
             // The same latest value is recorded on every tick, even if no new reading arrived.
-            LanriTia.ClientObject.ClientData.newdata(ServerObjects.newvalue.time, (double) ServerObjects.newvalue.v);
+            LanriTia.ClientObject.ClientData.newdata(ServerObjects.newvalue.time, ServerObjects.newvalue.v);
             this.TrendLine.UpdataLineSeries(LanriTia.ClientObject.ClientData.CurT.t, this.ItemPoints, ref this.Chart);
             // Save flag is copied each tick so toggling the checkbox takes effect on the next
             // sample.
@@ -137,7 +135,7 @@ namespace LanriTia {
         private void btnHistory_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             // Loads the full stored table into the history grid on each click.
-            this.dataGrid1.DataContext = (object) this.TableAdapter.GetData();
+            this.dataGrid1.DataContext = this.TableAdapter.GetData();
         }
     }
 }
