@@ -26,8 +26,7 @@ namespace LanriTia
             {
                 // Index 0 is the exit event, so when both are set WaitAny returns the exit first
                 // and the loop ends before reading.
-                int nWaitTaskResult = WaitHandle.WaitAny(hevtAllTaskEvent);
-                int nTaskResult = nWaitTaskResult;
+                int nTaskResult = WaitHandle.WaitAny(hevtAllTaskEvent);
                 switch (nTaskResult)
                 {
                     case 0:  // we received closing event while watching on the Task Complete event. So we should exit
