@@ -45,27 +45,21 @@ namespace ArduinoWcf
 
         public bool StartMonitoring(string strport)
         {
-            bool retval = false;
-
             // PortName is set before initport and openport so the port is prepared and opened
             // under the chosen name.
             ServerObjects.SerialPort.PortName = strport;
 
             ServerObjects.SerialPort.initport();
             ServerObjects.SerialPort.openport();
-            retval = true;
 
-            return retval;
+            return true;
         }
 
         public bool StopMonitoring()
         {
-            bool retval = false;
-
             ServerObjects.SerialPort.closeport();
-            retval = true;
 
-            return retval;
+            return true;
         }
 
         public ValueType GetData()
@@ -79,13 +73,11 @@ namespace ArduinoWcf
 
         public bool PutData(DateTime dt, float v)
         {
-            bool retval = true;
-
             // Only the latest reading is kept: each call overwrites the time and value that
             // GetData returns to every caller.
             ServerObjects.newvalue.time = dt;
             ServerObjects.newvalue.v = v;
-            return retval;
+            return true;
         }
 
         public Message ProvidePolicyFile()
