@@ -79,10 +79,10 @@ namespace TimeSerialTrendLine
             DateTimeAxis x = new DateTimeAxis();
             x.Orientation = AxisOrientation.X;
             x.Location = AxisLocation.Bottom;
-            Style style2 = new Style(typeof(DateTimeAxisLabel));
+            Style DateTimeStyle = new Style(typeof(DateTimeAxisLabel));
             // 设置时间坐标轴文字
-            style2.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:HH:mm:ss}"));
-            x.AxisLabelStyle = style2;
+            DateTimeStyle.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:HH:mm:ss}"));
+            x.AxisLabelStyle = DateTimeStyle;
 
             // 300 seconds is five minutes; for example 10 points at 2 s gives 20, so ticks step in
             // seconds.
@@ -101,11 +101,11 @@ namespace TimeSerialTrendLine
             cur.Axes.Add(x);
 
             // hide legend
-            Style style3 = new Style(typeof(Legend));
+            Style legendStyle = new Style(typeof(Legend));
             // Zero width and height hide the legend while keeping the chart's default template.
-            style3.Setters.Add(new Setter(Legend.WidthProperty, (double) 0));
-            style3.Setters.Add(new Setter(Legend.HeightProperty, (double) 0));
-            cur.LegendStyle = style3;
+            legendStyle.Setters.Add(new Setter(Legend.WidthProperty, (double) 0));
+            legendStyle.Setters.Add(new Setter(Legend.HeightProperty, (double) 0));
+            cur.LegendStyle = legendStyle;
         }
 
         /// <summary>
@@ -135,10 +135,10 @@ namespace TimeSerialTrendLine
             DateTimeAxis x = new DateTimeAxis();
             x.Orientation = AxisOrientation.X;
             x.Location = AxisLocation.Bottom;
-            Style style2 = new Style(typeof(DateTimeAxisLabel));
+            Style DateTimeStyle = new Style(typeof(DateTimeAxisLabel));
             // 设置时间坐标轴文字
-            style2.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:HH:mm:ss}"));
-            x.AxisLabelStyle = style2;
+            DateTimeStyle.Setters.Add(new Setter(DateTimeAxisLabel.StringFormatProperty, "{0:HH:mm:ss}"));
+            x.AxisLabelStyle = DateTimeStyle;
 
             if (TimerFreq * MaxPoints <= 300)  // 监控时间小于5分钟，按秒刷新
             {
