@@ -51,7 +51,7 @@ namespace ArduinoSerialCommApp
         {
             button2.IsEnabled = false;
             button3.IsEnabled = true;
-            ClientObjects.newdata(DateTime.Now, (double)rnd.Next(23, 26));
+            ClientObjects.newdata(DateTime.Now, rnd.Next(23, 26));
             TrendLine.UpdataLineSeries(ClientObjects.CurT.Temperature, ItemPoints, ref Chart);
         }
 
